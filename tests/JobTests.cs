@@ -21,8 +21,11 @@ public class JobTests
         button.SetValue(FacebookLoginButton.IsEnabledProperty, false);
         Assert.False(button.IsEnabled);
         Assert.Equal(0.38, button.Opacity);
+        button.DisabledOpacity = 0.5;
+        Assert.Equal(0.5, button.Opacity);
         button.SetValue(FacebookLoginButton.IsEnabledProperty, true);
         Assert.True(button.IsEnabled);
+        button.DisabledOpacity = 0.2;
         Assert.Equal(1, button.Opacity);
     }
 

@@ -24,14 +24,18 @@ namespace Belberel.Social.XF.Controls
             var fbButton = (FacebookLoginButton)bindable;
             // A null value counts as disabled.
             fbButton.IsEnabled = newValue != null ? (bool)newValue : false;
-            // Opacity is recomputed only when this property changes, so editing DisabledOpacity
-            // later leaves an already disabled button at its old opacity.
             if (fbButton.IsEnabled)
                 fbButton.Opacity = 1;
             else
                 fbButton.Opacity = fbButton.DisabledOpacity;
         }
-        public static readonly BindableProperty DisabledOpacityProperty = BindableProperty.Create(nameof(DisabledOpacity), typeof(double), typeof(FacebookLoginButton), 0.38, BindingMode.OneWay);
+        static void DisabledOpacityPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var fbButton = (FacebookLoginButton)bindable;
+            if (!fbButton.IsEnabled)
+                fbButton.Opacity = (double)newValue;
+        }
+        public static readonly BindableProperty DisabledOpacityProperty = BindableProperty.Create(nameof(DisabledOpacity), typeof(double), typeof(FacebookLoginButton), 0.38, BindingMode.OneWay, null, DisabledOpacityPropertyChanged);
         public double DisabledOpacity { get { return (double)GetValue(DisabledOpacityProperty); } set { SetValue(DisabledOpacityProperty, value); } }
 
         /// <summary>
