@@ -29,6 +29,14 @@ public class JobTests
         Assert.Equal(1, button.Opacity);
     }
 
+    [Fact]
+    public void EachButtonHasItsOwnDefaultPermissions()
+    {
+        var edited = new FacebookLoginButton();
+        edited.Permissions[1] = "user_friends";
+        Assert.Equal(new[] { "public_profile", "email" }, new FacebookLoginButton().Permissions);
+    }
+
     class Page
     {
         public object Success, Error;

@@ -38,11 +38,7 @@ namespace Belberel.Social.XF.Controls
         public static readonly BindableProperty DisabledOpacityProperty = BindableProperty.Create(nameof(DisabledOpacity), typeof(double), typeof(FacebookLoginButton), 0.38, BindingMode.OneWay, null, DisabledOpacityPropertyChanged);
         public double DisabledOpacity { get { return (double)GetValue(DisabledOpacityProperty); } set { SetValue(DisabledOpacityProperty, value); } }
 
-        /// <summary>
-        /// The default array is one instance shared by every button; assign a new array instead of
-        /// changing its elements.
-        /// </summary>
-        public static readonly BindableProperty PermissionsProperty = BindableProperty.Create(nameof(Permissions), typeof(string[]), typeof(FacebookLoginButton), new string[] { "public_profile", "email" }, BindingMode.OneWay);
+        public static readonly BindableProperty PermissionsProperty = BindableProperty.Create(nameof(Permissions), typeof(string[]), typeof(FacebookLoginButton), null, BindingMode.OneWay, defaultValueCreator: bindable => new string[] { "public_profile", "email" });
         public string[] Permissions { get { return (string[])GetValue(PermissionsProperty); } set { SetValue(PermissionsProperty, value); } }
 
         public static readonly BindableProperty OnSuccessCommandProperty = BindableProperty.Create(nameof(OnSuccessCommand), typeof(Command<SocialDataContainer>), typeof(FacebookLoginButton), null, BindingMode.OneWay);
